@@ -14,9 +14,14 @@ using Android.Media;
 using Android.Net;
 using Forms = Xamarin.Forms.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TVLive.Banner), typeof(TVLive.Droid.Renderer_Banner))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TVLive.View_Video), typeof(TVLive.Droid.Renderer_Video))]
+[assembly: Xamarin.Forms.Dependency(typeof(TVLive.Droid.Renderer_Interstitial))]
+[assembly: Xamarin.Forms.Dependency(typeof(TVLive.Droid.Renderer_RewardBasedVideo))]
+
 namespace TVLive.Droid
 {
-    [Activity(Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
+    [Activity(Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, MainLauncher = true)]
     public class MainActivity : FormsAppCompatActivity
     {
         protected override void OnCreate(Bundle bundle)
@@ -100,6 +105,8 @@ namespace TVLive.Droid
             dialog.SetCanceledOnTouchOutside(false);
             dialog.Show();
 
+            ad = MobileAds.GetRewardedVideoAdInstance(Forms.Context);
+            ad.RewardedVideoAdListener = new RewardedVideoAdListener(() => ad.Show());
             ad.LoadAd("YOUR_ADMOB_REWARDED_UNIT_ID", new AdRequest.Builder().Build());
         }
         // Yeni ödüllü video kodu odüllü video  renderer
