@@ -21,10 +21,28 @@ namespace TVLive
             {
                 Command = new Command(DESTEKOLTikla_Tikla)
             });
+
+            KategorilerTikla.GestureRecognizers.Add(new TapGestureRecognizer
+            {
+                Command = new Command(KategorilerTikla_Tikla)
+            });
+
+            YayinAkisiTikla.GestureRecognizers.Add(new TapGestureRecognizer
+            {
+                Command = new Command(YayinAkisiTikla_Tikla)
+            });
         }
         async void TVizleTikla_Tikla()
         {
             await Navigation.PushAsync(new TVIzleframe());
+        }
+        async void KategorilerTikla_Tikla()
+        {
+            await Navigation.PushAsync(new Kategoriler());
+        }
+        async void YayinAkisiTikla_Tikla()
+        {
+            await Navigation.PushAsync(new YayinAkisi());
         }
         void DESTEKOLTikla_Tikla()
         {

@@ -91,5 +91,36 @@ namespace TVLive.Tests
             phone.Run("resume");
             Assert.Equal(TVIzle.KanalURL, Url(TVIzle.browser));
         }
+
+        [Fact]
+        public void Categories_tile_opens_each_category_and_a_channel_there_plays()
+        {
+            var phone = Phone.Launch();
+            phone.Run("tap KategorilerTikla");
+            Assert.IsType<Kategoriler>(Navigation.CurrentPage);
+            foreach (var (tile, page) in new[] { ("Spor", typeof(Spor)), ("Belgesel", typeof(Belgesel)), ("Haber", typeof(Haber)), ("Cocuk", typeof(Cocuk)) })
+            {
+                phone.Run("tap " + tile);
+                Assert.IsType(page, Navigation.CurrentPage);
+                phone.Run("up");
+            }
+
+            phone.Run("tap Spor");
+            phone.Run("tap TRTSPOR");
+            Assert.IsType<TVIzle>(Navigation.CurrentPage);
+            Assert.Contains("video started: https://trtcanlitv-lh.akamaihd.net/i/TRTSPOR1_1@182042/index_1000_av-p.m3u8?sd=10&rebase=on", Lines);
+        }
+
+        [Fact]
+        public void Guide_tile_opens_the_schedule_after_an_interstitial()
+        {
+            var phone = Phone.Launch();
+            phone.Run("tap YayinAkisiTikla");
+            Assert.IsType<YayinAkisi>(Navigation.CurrentPage);
+            Assert.Equal(1, Count("interstitial ad shown"));
+            Assert.StartsWith("http://web.canlitvlive.io/tvyayinakisi.php", Url(YayinAkisi.wv));
+            phone.Run("back");
+            Assert.Equal("about:blank", Url(YayinAkisi.wv));
+        }
     }
 }
