@@ -1,5 +1,5 @@
 // Stand-in for Google Mobile Ads (Xamarin.GooglePlayServices.Ads), an ad service that can't be had here:
-// every ad loads at once, and an ad that is shown says so in one line with its unit id. No connection is opened.
+// every ad loads at once (offline a rewarded ad fails to), and an ad that is shown says so in one line with its unit id. No connection is opened.
 using System;
 using Android.Content;
 using Android.Gms.Ads.Reward;
@@ -68,6 +68,7 @@ namespace Android.Gms.Ads.Reward
     public interface IRewardedVideoAdListener
     {
         void OnRewardedVideoAdLoaded();
+        void OnRewardedVideoAdFailedToLoad(int errorCode);
         void OnRewardedVideoAdOpened();
         void OnRewardedVideoStarted();
         void OnRewarded(IRewardItem reward);
@@ -81,7 +82,7 @@ namespace Android.Gms.Ads.Reward
         void Show();
     }
 
-    // Loading ends in OnRewardedVideoAdLoaded; showing plays the ad through: opened, started, rewarded, closed.
+    // Loading ends in OnRewardedVideoAdLoaded, or offline in OnRewardedVideoAdFailedToLoad; showing plays the ad through: opened, started, rewarded, closed.
     class RewardedVideoAd : IRewardedVideoAd
     {
         string adUnitId;
@@ -91,7 +92,10 @@ namespace Android.Gms.Ads.Reward
         public void LoadAd(string adUnitId, AdRequest request)
         {
             this.adUnitId = adUnitId;
-            RewardedVideoAdListener.OnRewardedVideoAdLoaded();
+            if (Net.Network.Connected)
+                RewardedVideoAdListener.OnRewardedVideoAdLoaded();
+            else
+                RewardedVideoAdListener.OnRewardedVideoAdFailedToLoad(2);
         }
 
         public void Show()

@@ -157,11 +157,25 @@ namespace Android.Media
         {
             void OnPrepared(MediaPlayer mp);
         }
+
+        public interface IOnErrorListener
+        {
+            bool OnError(MediaPlayer mp, MediaError what, int extra);
+        }
     }
+
+    public enum MediaError { Unknown }
 }
 
 namespace Android.Net
 {
+    // Stand-in only: whether the phone reaches the network (the device's offline and online commands).
+    // Offline, streams fail to prepare and rewarded ads fail to load.
+    public static class Network
+    {
+        public static bool Connected { get; set; } = true;
+    }
+
     public class Uri
     {
         readonly string uriString;
@@ -218,12 +232,14 @@ namespace Android.Widget
         public void SetMediaPlayer(VideoView player) { }
     }
 
-    // Plays nothing: it says when it starts or pauses, and reports prepared once it has a URI and a listener.
+    // Plays nothing: it says when it starts or pauses. Once it has a URI and a prepared listener it reports
+    // prepared, or offline the error; an error that no listener handles says the video cannot be played.
     public class VideoView : View
     {
         Net.Uri uri;
         MediaPlayer.IOnPreparedListener preparedListener;
-        bool playing;
+        MediaPlayer.IOnErrorListener errorListener;
+        bool prepared, playing;
 
         public VideoView(Context context) : base(context) { }
 
@@ -241,14 +257,23 @@ namespace Android.Widget
             Prepare();
         }
 
+        public void SetOnErrorListener(MediaPlayer.IOnErrorListener listener) => errorListener = listener;
+
         void Prepare()
         {
-            if (uri != null)
-                preparedListener?.OnPrepared(new MediaPlayer());
+            if (uri == null || preparedListener == null)
+                return;
+            prepared = Net.Network.Connected;
+            if (prepared)
+                preparedListener.OnPrepared(new MediaPlayer());
+            else if (errorListener?.OnError(new MediaPlayer(), MediaError.Unknown, 0) != true)
+                Console.WriteLine("video cannot be played: " + uri);
         }
 
         public void Start()
         {
+            if (!prepared)
+                return;
             if (!playing)
                 Console.WriteLine("video started: " + uri);
             playing = true;

@@ -1,5 +1,6 @@
 // Stand-in for the Android phone that launches TVLive: it starts the activity marked MainLauncher, passes on
-// taps, the back key, the navigation bar's back arrow, and the app leaving and coming back, and prints the screen.
+// taps, the back key, the navigation bar's back arrow, the app leaving and coming back, and the network going and
+// coming back, and prints the screen.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -31,7 +32,7 @@ namespace Device
         void Send(string call, params object[] arguments)
             => typeof(Activity).GetMethod(call, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activity, arguments);
 
-        // tap NAME, back, up, sleep, resume
+        // tap NAME, back, up, sleep, resume, offline, online
         public void Run(string command)
         {
             var words = command.Trim().Split(' ', 2);
@@ -42,6 +43,8 @@ namespace Device
                 case "up": Activity.CurrentPage.Navigation.PopAsync(); break;
                 case "sleep": Send("OnPause"); break;
                 case "resume": Send("OnResume"); break;
+                case "offline": Android.Net.Network.Connected = false; break;
+                case "online": Android.Net.Network.Connected = true; break;
                 default: Console.WriteLine("unknown command: " + command); break;
             }
         }

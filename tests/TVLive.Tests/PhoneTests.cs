@@ -47,9 +47,10 @@ namespace TVLive.Tests
         }
 
         [Fact]
-        public void Support_tile_plays_a_rewarded_video()
+        public void Support_tile_plays_a_rewarded_video_and_offline_only_closes_its_dialog()
         {
-            Phone.Launch().Run("tap DESTEKOLTikla");
+            var phone = Phone.Launch();
+            phone.Run("tap DESTEKOLTikla");
             Assert.Equal(new[]
             {
                 "dialog shown: Yükleniyor...",
@@ -58,10 +59,14 @@ namespace TVLive.Tests
                 "toast: Lütfen video bitene kadar bekleyiniz ☺ ",
                 "toast: Destek olduğunuz için teşekkür ederiz ☺ ",
             }, Lines.SkipWhile(line => !line.StartsWith("dialog")).Take(5));
+
+            phone.Run("offline");
+            phone.Run("tap DESTEKOLTikla");
+            Assert.Equal((2, 2, 1), (Count("dialog shown"), Count("dialog hidden"), Count("rewarded ad shown")));
         }
 
         [Fact]
-        public void TVIzle_plays_a_stream_once_laid_out_and_every_4th_shows_an_interstitial()
+        public void TVIzle_plays_a_stream_once_laid_out_every_4th_shows_an_interstitial_and_a_dead_one_closes_the_dialog()
         {
             var phone = Phone.Launch();
             TVIzle.KanalURL = "https://example.com/canli/index.m3u8";
@@ -73,6 +78,11 @@ namespace TVLive.Tests
             }
             Assert.Equal(new[] { "dialog shown", "dialog dismissed", "video started: " + TVIzle.KanalURL },
                 Lines.Where(line => line.StartsWith("dialog") || line.StartsWith("video")).Take(3));
+
+            phone.Run("offline");
+            Navigation.PushAsync(new TVIzle());
+            Assert.Equal(new[] { "dialog shown", "dialog dismissed", "video cannot be played: " + TVIzle.KanalURL },
+                Lines.Where(line => line.StartsWith("dialog") || line.StartsWith("video")).TakeLast(3));
         }
 
         [Fact]

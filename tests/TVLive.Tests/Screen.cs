@@ -18,6 +18,7 @@ namespace TVLive.Tests
         {
             Console.SetOut(printed);
             App.sayac = 0;
+            Android.Net.Network.Connected = true;
         }
 
         protected string[] Lines => printed.ToString().Split(Environment.NewLine);

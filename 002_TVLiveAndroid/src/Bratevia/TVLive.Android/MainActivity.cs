@@ -128,6 +128,7 @@ namespace TVLive.Droid
             }
             public void OnRewardedVideoAdFailedToLoad(int errorCode)
             {
+                Renderer_RewardBasedVideo.dialog.Hide();
             }
             public void OnRewardedVideoAdLeftApplication()
             {
@@ -148,7 +149,7 @@ namespace TVLive.Droid
         }
     }
 
-    public class Renderer_Video : ViewRenderer<View_Video, VideoView>, MediaPlayer.IOnPreparedListener
+    public class Renderer_Video : ViewRenderer<View_Video, VideoView>, MediaPlayer.IOnPreparedListener, MediaPlayer.IOnErrorListener
     {
         Android.App.ProgressDialog progress;
         MediaController mediaController;
@@ -183,6 +184,7 @@ namespace TVLive.Droid
                 progress.Show();
                 progress.SetContentView(new ProgressBar(Forms.Context));
 
+                videoView.SetOnErrorListener(this);
                 videoView.SetOnPreparedListener(this);
             }
             catch (Exception ex)
@@ -220,6 +222,13 @@ namespace TVLive.Droid
         {
             if (progress != null)
                 progress.Dismiss();
+        }
+        // akış açılamazsa bekleme penceresi kapanır, hata mesajını VideoView gösterir
+        public bool OnError(MediaPlayer mp, MediaError what, int extra)
+        {
+            if (progress != null)
+                progress.Dismiss();
+            return false;
         }
     }
 }
