@@ -31,8 +31,8 @@ namespace TVLive.Droid
 
             base.OnCreate(bundle);
 
-            App.ScreenWidth = (int)(Resources.DisplayMetrics.WidthPixels);
-            App.ScreenHeight = (int)(Resources.DisplayMetrics.HeightPixels);
+            App.ScreenWidth = Resources.DisplayMetrics.WidthPixels;
+            App.ScreenHeight = Resources.DisplayMetrics.HeightPixels;
 
             global::Xamarin.Forms.Forms.Init(this, bundle);
             MobileAds.Initialize(ApplicationContext, "YOUR_ADMOB_BANNER_UNIT_ID");
@@ -54,7 +54,7 @@ namespace TVLive.Droid
                 var ad = new AdView(Forms.Context);
                 ad.AdSize = AdSize.SmartBanner;
                 ad.AdUnitId = "YOUR_ADMOB_BANNER_UNIT_ID";
-                ad.LayoutParameters = new LinearLayout.LayoutParams(-2, -2);
+                ad.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 var requestbuilder = new AdRequest.Builder();
                 ad.LoadAd(requestbuilder.Build());
                 SetNativeControl(ad);

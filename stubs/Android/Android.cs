@@ -144,6 +144,8 @@ namespace Android.Views
     {
         public class LayoutParams
         {
+            public const int WrapContent = -2;
+
             public LayoutParams(int width, int height) { }
         }
     }
