@@ -98,7 +98,7 @@ namespace TVLive
             if (App.sayac == 4)
             {
                 App.sayac = 0;
-                Interstitial content = new Interstitial();
+                new Interstitial();
             }
 
         }
@@ -131,8 +131,8 @@ namespace TVLive
     {
         public Interstitial()
         {
-            var videoService = DependencyService.Get<InterstitialView>();
-            videoService.Goster();
+            var interstitialService = DependencyService.Get<InterstitialView>();
+            interstitialService.Goster();
         }
 
         public interface InterstitialView
@@ -150,8 +150,8 @@ namespace TVLive
 
         public void VideoGoster()
         {
-            var Video = DependencyService.Get<OdulluVideoView>();
-            Video.Goster();
+            var video = DependencyService.Get<OdulluVideoView>();
+            video.Goster();
         }
 
         public interface OdulluVideoView

@@ -9,8 +9,8 @@ namespace TVLive
         public static WebView wv;
         public TVIzleframe()
         {
-            Interstitial reklam = new Interstitial();
-            Banner reklamm = new Banner();
+            new Interstitial();
+            Banner banner = new Banner();
             wv = new WebView { 
                 VerticalOptions = LayoutOptions.FillAndExpand,
                };
@@ -22,20 +22,19 @@ namespace TVLive
             wv.PropertyChanged += Wv_PropertyChanged;
             var contentView = new StackLayout { Spacing = 0,Padding = 0, Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand };
             contentView.Children.Add(wv);
-            contentView.Children.Add(reklamm);
+            contentView.Children.Add(banner);
             Content = contentView;
         }
 
         private void Wv_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            var propertyName = e.PropertyName;
-            if (propertyName == "Source")
+            if (e.PropertyName == "Source")
             {
                 App.sayac = App.sayac + 1;
                 if (App.sayac == 15)
                 {
                     App.sayac = 0;
-                    Interstitial yenis = new Interstitial();
+                    new Interstitial();
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace TVLive
         public static WebView wv;
         public YayinAkisi()
         {
-            Interstitial yenis = new Interstitial();
-            Banner reklamm = new Banner();
+            new Interstitial();
+            Banner banner = new Banner();
             wv = new WebView
             {
                 VerticalOptions = LayoutOptions.FillAndExpand,
@@ -21,7 +21,7 @@ namespace TVLive
             wv.Source = webViewSource;
             var contentView = new StackLayout { Spacing = 0, Padding = 0, Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand };
             contentView.Children.Add(wv);
-            contentView.Children.Add(reklamm);
+            contentView.Children.Add(banner);
             Content = contentView;
         }
         protected override void OnAppearing()
