@@ -12,7 +12,7 @@ namespace TVLive
         {
             InitializeComponent();
 
-            //Her bir tiklanan düðme için istenen uygulamayý ac
+            //Her bir tiklanan düğme için istenen uygulamayı ac
             TRTCOCUK.GestureRecognizers.Add(new TapGestureRecognizer() { Command = new Command(Tikla_TRTCOCUK) });
             CARTOONNETWORK.GestureRecognizers.Add(new TapGestureRecognizer() { Command = new Command(Tikla_CARTOONNETWORK) });
             MINIKACOCUK.GestureRecognizers.Add(new TapGestureRecognizer() { Command = new Command(Tikla_MINIKACOCUK) });
